@@ -1,0 +1,54 @@
+namespace IPBetrayer.My;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Configuration;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using global::Microsoft.VisualBasic.CompilerServices;
+
+[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+[EditorBrowsable(EditorBrowsableState.Advanced)]
+internal sealed class MySettings : ApplicationSettingsBase
+{
+    private static bool addedHandler;
+
+    private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+
+    private static MySettings defaultInstance =
+        (MySettings)Synchronized((SettingsBase)new MySettings());
+
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    [DebuggerNonUserCode]
+    private static void AutoSaveSettings(object sender, EventArgs e)
+    {
+        if (MyProject.Application.SaveMySettingsOnExit)
+        {
+            MySettingsProperty.Settings.Save();
+        }
+    }
+
+    public static MySettings Default
+    {
+        get
+        {
+            if (!addedHandler)
+            {
+                object obj = addedHandlerLockObject;
+                ObjectFlowControl.CheckForSyncLockOnValueType(obj);
+                lock (obj)
+                {
+                    if (!addedHandler)
+                    {
+                        MyProject.Application.Shutdown +=
+                            AutoSaveSettings;
+                        addedHandler = true;
+                    }
+                }
+            }
+
+            return defaultInstance;
+        }
+    }
+}
