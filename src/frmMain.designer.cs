@@ -79,6 +79,7 @@ public partial class frmMain : Form
         components = new Container();
         var resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
         cSystray = new NotifyIcon(components);
+        components.Add(cSystray);
         bgw = new BackgroundWorker();
         GroupBox1 = new GroupBox();
         cmdCopy = new Button();
