@@ -69,7 +69,7 @@ public partial class frmMain
     {
         try
         {
-            var client = new WebClient();
+            using var client = new WebClient();
             response = client.DownloadString(DOWNLOAD_URL);
         }
         catch (Exception ex1)
