@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using global::Microsoft.VisualBasic.CompilerServices;
 
 [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
@@ -14,10 +13,10 @@ internal sealed class MySettings : ApplicationSettingsBase
 {
     private static bool addedHandler;
 
-    private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+    private static object addedHandlerLockObject = new object();
 
     private static MySettings defaultInstance =
-        (MySettings)Synchronized((SettingsBase)new MySettings());
+        (MySettings)Synchronized(new MySettings());
 
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     [DebuggerNonUserCode]
