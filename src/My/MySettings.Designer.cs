@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
-using global::Microsoft.VisualBasic.CompilerServices;
 
 [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
 [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -34,9 +33,7 @@ internal sealed class MySettings : ApplicationSettingsBase
         {
             if (!addedHandler)
             {
-                object obj = addedHandlerLockObject;
-                ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-                lock (obj)
+                lock (addedHandlerLockObject)
                 {
                     if (!addedHandler)
                     {
